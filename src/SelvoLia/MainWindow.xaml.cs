@@ -38,7 +38,7 @@ namespace SelvoLia
                 string SelectedArvigoIpMac = ListBx_FoundDevices.SelectedItem.ToString();
                 string SelectedMac = SelectedArvigoIpMac.Substring(SelectedArvigoIpMac.Length - 17);
                 byte[] MacArrayr = SelectedMac.Split(':').Select(x => Convert.ToByte(x, 16)).ToArray();
-                byte[] MacBytes = MacArrayr.Skip(4).Take(6).ToArray();
+                byte[] MacBytes = MacArrayr.Take(6).ToArray();
                 byte[] IpAddressDez = ArvigoIpAddress.GetAddressBytes();
 
                 byte[] ConcatSetIpArray = SetIpHeader.Concat(MacBytes).Concat(IpAddressDez).ToArray();
@@ -57,6 +57,65 @@ namespace SelvoLia
             catch (Exception)
             {
                 MessageBox.Show(TxtBx_IpAddArvigo.Text + "Select a FENDEZO Device and check the entered IP Address.");
+            }
+        }
+
+        private void Btn_Search_Click(object sender, RoutedEventArgs e)
+        {
+            ListFendezoDevices.Clear();
+            if (HasMultiNic == true)
+            {
+                udpClient.Close();
+                udpClient = new UdpClient(new IPEndPoint(SelectedNic, 0));
+                UdpReceiverIsRunning = false;
+            }
+
+            byte[] SearchBytes = new byte[] { 0x00, 0x00, 0x00, 0xF6 };
+            udpClient.Send(SearchBytes, SearchBytes.Length, "255.255.255.255", PORT);
+
+            if (UdpReceiverIsRunning == false)
+            {
+                UdpReceiverIsRunning = true;
+                udpClient.BeginReceive(new AsyncCallback(UdpReceiveCallback), udpClient);
+            }
+        }
+
+        //Each ARVIGO answers a search with 00 00 00 F7, 20 bytes, then its MAC in bytes 24 to 29
+        private void UdpReceiveCallback(IAsyncResult AR)
+        {
+            UdpClient receivingClient = (UdpClient)AR.AsyncState;
+            try
+            {
+                IPEndPoint from = new IPEndPoint(IPAddress.Any, 0);
+                byte[] answer = receivingClient.EndReceive(AR, ref from);
+                if (answer.Length == 30 && answer[0] == 0x00 && answer[1] == 0x00 && answer[2] == 0x00 && answer[3] == 0xF7)
+                {
+                    string FoundDevice = from.Address + " " + BitConverter.ToString(answer, 24, 6).Replace('-', ':');
+                    this.Dispatcher.BeginInvoke(new Action(() =>
+                    {
+                        if (!ListFendezoDevices.Contains(FoundDevice))
+                            ListFendezoDevices.Add(FoundDevice);
+                    }));
+                }
+                receivingClient.BeginReceive(new AsyncCallback(UdpReceiveCallback), receivingClient);
+            }
+            catch (Exception)
+            {
+                //receiving stops; the next search starts it again on the client in use then
+                if (receivingClient == udpClient)
+                    UdpReceiverIsRunning = false;
+            }
+        }
+
+        private void ListBx_FoundDevices_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            if (ListBx_FoundDevices.SelectedItem != null)
+            {
+                string SelectedArvigoIpMac = ListBx_FoundDevices.SelectedItem.ToString();
+                ConnectToArvigoIp = SelectedArvigoIpMac.Substring(0, SelectedArvigoIpMac.IndexOf(' '));
+                Btn_Connect.IsEnabled = true;
+                Btn_SetArvigoIP.IsEnabled = true;
+                Btn_GetDspIp.IsEnabled = true;
             }
         }
 

@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using System.Net;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Text;
 using System.Threading.Tasks;
 using System.Windows;
@@ -13,7 +15,6 @@ using System.Windows.Media;
 using System.Windows.Shapes;
 using Microsoft.Win32;
 using System.Windows.Media.Effects;
-using MaterialDesignThemes.Wpf;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Collections.ObjectModel;
@@ -553,5 +554,255 @@ namespace SelvoLia
             }
         }
 
+        private void Btn_Connect_Click(object sender, RoutedEventArgs e)
+        {
+            StartTcpConnection();
+        }
+
+        private void Btn_GetSettings_Click(object sender, RoutedEventArgs e)
+        {
+            SendPollingString();
+        }
+
+        private void Btn_SendSettings_Click(object sender, RoutedEventArgs e)
+        {
+            SendSettingsString("!" + string.Join("|", SettingsFrameProperties().Select(SettingsFrameField)) + "]\r");
+        }
+
+        //The 61 fields of a settings frame in their order: the type, five for each button, two for each fader
+        private static IEnumerable<string> SettingsFrameProperties()
+        {
+            yield return "ARVIGO_rTyp";
+            for (int i = 1; i <= 4; i++)
+            {
+                yield return "Btn" + i + "active";
+                yield return "ARVIGO_Button_" + i + "_Typ";
+                yield return "ARVIGO_Led_" + i + "_On";
+                yield return "ARVIGO_Led_" + i + "_Off";
+                yield return "ARVIGO_Led_" + i + "_On_Time";
+            }
+            for (int i = 1; i <= 20; i++)
+            {
+                yield return "Fader" + i + "active";
+                yield return "ARVIGO_Fader_" + i + "_Typ";
+            }
+        }
+
+        private string SettingsFrameField(string propertyName)
+        {
+            object value = typeof(ARVIGO_device).GetProperty(propertyName).GetValue(ARVIGO);
+            if (value is bool)
+                return (bool)value ? "1" : "0";
+            return Convert.ToString(value);
+        }
+
+        private void ReadSettingsFrame(string[] fields)
+        {
+            string[] propertyNames = SettingsFrameProperties().ToArray();
+            for (int n = 0; n < propertyNames.Length; n++)
+            {
+                PropertyInfo property = typeof(ARVIGO_device).GetProperty(propertyNames[n]);
+                if (property.PropertyType == typeof(bool))
+                    property.SetValue(ARVIGO, fields[n] == "1");
+                else
+                    property.SetValue(ARVIGO, Convert.ChangeType(fields[n], property.PropertyType));
+            }
+            checkButtonLedTimeEnable_1_arvigo();
+            checkButtonLedTimeEnable_2_arvigo();
+            checkButtonLedTimeEnable_3_arvigo();
+            checkButtonLedTimeEnable_4_arvigo();
+
+            ARVIGO.Button_Visibility = Visibility.Visible;
+            ARVIGO.Fader_Visibility = Visibility.Visible;
+            ARVIGO.TabItm_SelectFader1to8 = true;
+            ARVIGO.ARVIGO_rTyp_Tab_1to8_visibility = Visibility.Visible;
+            ARVIGO.ARVIGO_rTyp_Tab_9to12_visibility = ARVIGO.ARVIGO_rTyp == 1 ? Visibility.Visible : Visibility.Collapsed;
+            ARVIGO.ARVIGO_rTyp_Tab_9to16_visibility = ARVIGO.ARVIGO_rTyp >= 2 ? Visibility.Visible : Visibility.Collapsed;
+            ARVIGO.ARVIGO_rTyp_Tab_17to20_visibility = ARVIGO.ARVIGO_rTyp == 3 ? Visibility.Visible : Visibility.Collapsed;
+        }
+
+        private void ReceiveCallback(IAsyncResult AR)
+        {
+            try
+            {
+                int received = _clientSocket.EndReceive(AR);
+                if (received == 0)
+                {
+                    ConfigContent.Clear();
+                    return;
+                }
+                foreach (string frame in CompleteParts(ConfigContent, Encoding.ASCII.GetString(RecBuffer, 0, received), '\r'))
+                {
+                    if (frame.StartsWith("#|") && frame.EndsWith("]"))
+                    {
+                        ARVIGO.FirmwareVersion = frame.Substring(2, frame.Length - 3);
+                        ArvigoFirmwareCorrect = true;
+                    }
+                    else if (frame.StartsWith("!") && frame.EndsWith("]"))
+                    {
+                        string[] fields = frame.Substring(1, frame.Length - 2).Split('|');
+                        if (fields.Length == 61)
+                            this.Dispatcher.BeginInvoke(new Action(() => ReadSettingsFrame(fields)));
+                    }
+                }
+                _clientSocket.BeginReceive(RecBuffer, 0, RecBuffer.Length, SocketFlags.None, new AsyncCallback(ReceiveCallback), null);
+            }
+            catch (Exception)
+            {
+                //the connection was closed by the tool
+                ConfigContent.Clear();
+            }
+        }
+
+        //Adds received text to content, whose last item is what came after the last end character,
+        //and returns the parts that this text completed
+        private static IEnumerable<string> CompleteParts(List<string> content, string received, char end)
+        {
+            string[] parts = (content.LastOrDefault() + received).Split(end);
+            if (content.Count > 0)
+                content.RemoveAt(content.Count - 1);
+            content.AddRange(parts);
+            return parts.Take(parts.Length - 1);
+        }
+
+        //The DSP's IP is the xPico's tunnel 1, connect host 1, set on its command line
+        private void StartTcpConnectionXpico()
+        {
+            string XpicoCommand = "show";
+            if (SendingDspIp)
+            {
+                IPAddress NewDspIp;
+                if (!IPAddress.TryParse(TxtBx_IpAddDsp.Text, out NewDspIp) || TxtBx_IpAddDsp.Text.Split('.').Length != 4)
+                {
+                    SendingDspIp = false;
+                    MessageBox.Show(TxtBx_IpAddDsp.Text + " Check the entered DSP IP Address.");
+                    return;
+                }
+                XpicoCommand = "address " + NewDspIp + "\r\nwrite";
+            }
+            DspIpConfigContent.Clear();
+            try
+            {
+                _clientSocketXpico = new System.Net.Sockets.Socket(System.Net.Sockets.AddressFamily.InterNetwork, System.Net.Sockets.SocketType.Stream, System.Net.Sockets.ProtocolType.Tcp);
+                if (HasMultiNic == true)
+                    _clientSocketXpico.Bind(new IPEndPoint(SelectedNic, 0));
+                byte[] byData = Encoding.ASCII.GetBytes("enable\r\ntunnel 1\r\nconnect\r\nhost 1\r\n" + XpicoCommand + "\r\n");
+                _clientSocketXpico.BeginConnect(new IPEndPoint(IPAddress.Parse(ConnectToArvigoIp), 23), new AsyncCallback(ConnectCallbackXpico), byData);
+            }
+            catch (Exception)
+            {
+                SendingDspIp = false;
+                MessageBox.Show("Connection could not be established. Check selected NIC and try it again.");
+            }
+        }
+
+        private void ConnectCallbackXpico(IAsyncResult AR)
+        {
+            try
+            {
+                _clientSocketXpico.EndConnect(AR);
+                Tcp1ConnectionEstablishedXpico = true;
+                RecBufferXpico = new byte[_clientSocketXpico.ReceiveBufferSize];
+                _clientSocketXpico.BeginReceive(RecBufferXpico, 0, RecBufferXpico.Length, SocketFlags.None, new AsyncCallback(ReceiveCallbackXpico), null);
+                byte[] byData = (byte[])AR.AsyncState;
+                _clientSocketXpico.BeginSend(byData, 0, byData.Length, SocketFlags.None, new AsyncCallback(SendCallbackXpico), null);
+            }
+            catch (Exception)
+            {
+                Tcp1ConnectionEstablishedXpico = false;
+                SendingDspIp = false;
+                _clientSocketXpico.Close();
+                this.Dispatcher.BeginInvoke(new Action(() => MessageBox.Show("Connection could not be established. Check selected NIC and try it again.")));
+            }
+        }
+
+        private void SendCallbackXpico(IAsyncResult AR)
+        {
+            try
+            {
+                _clientSocketXpico.EndSend(AR);
+                if (SendingDspIp)
+                {
+                    //the set lines are out: the xPico ends the connection when it has read them
+                    SendingDspIp = false;
+                    _clientSocketXpico.Shutdown(SocketShutdown.Send);
+                }
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        private void ReceiveCallbackXpico(IAsyncResult AR)
+        {
+            try
+            {
+                int received = _clientSocketXpico.EndReceive(AR);
+                if (received == 0)
+                {
+                    Tcp1ConnectionEstablishedXpico = false;
+                    _clientSocketXpico.Close();
+                    return;
+                }
+                foreach (string line in CompleteParts(DspIpConfigContent, Encoding.ASCII.GetString(RecBufferXpico, 0, received), '\n'))
+                {
+                    Match address = Regex.Match(line, @"Address\s*:\s*(\d+\.\d+\.\d+\.\d+)");
+                    if (address.Success)
+                    {
+                        ARVIGO.DspIpAddress = address.Groups[1].Value;
+                        this.Dispatcher.BeginInvoke(new Action(() =>
+                        {
+                            TxtBx_IpAddDsp.Text = address.Groups[1].Value;
+                            Btn_SetDspIP.IsEnabled = true;
+                        }));
+                    }
+                }
+                _clientSocketXpico.BeginReceive(RecBufferXpico, 0, RecBufferXpico.Length, SocketFlags.None, new AsyncCallback(ReceiveCallbackXpico), null);
+            }
+            catch (Exception)
+            {
+                //the connection was closed by the tool
+            }
+        }
+
+        //Closes the connection to the xPico a few seconds after the last call
+        private void SetTimer()
+        {
+            if (Tcp1Timer == null)
+            {
+                Tcp1Timer = new System.Timers.Timer(3000);
+                Tcp1Timer.Elapsed += Tcp1Timer_Elapsed;
+                Tcp1Timer.AutoReset = false;
+            }
+            Tcp1Timer.Stop();
+            Tcp1Timer.Start();
+        }
+
+        private void Tcp1Timer_Elapsed(object sender, ElapsedEventArgs e)
+        {
+            if (Tcp1ConnectionEstablishedXpico)
+            {
+                Tcp1ConnectionEstablishedXpico = false;
+                _clientSocketXpico.Shutdown(SocketShutdown.Both);
+            }
+            _clientSocketXpico.Close();
+        }
+
+        public class MyClass
+        {
+            public string Property1 { get; set; }
+        }
+
+        public class ARVIGO_Count
+        {
+            public ARVIGO_Count(int number, string name)
+            {
+                Number = number;
+                Name = name;
+            }
+
+            public int Number { get; }
+            public string Name { get; }
+        }
     }
 }

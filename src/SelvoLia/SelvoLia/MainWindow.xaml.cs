@@ -54,6 +54,15 @@ namespace SelvoLia
                     NotifyPropertyChanged("FirmwareVersion");
                 }
             }
+            public string TcpConStatus
+            {
+                get { return _TcpConStatus; }
+                set
+                {
+                    _TcpConStatus = value;
+                    NotifyPropertyChanged("TcpConStatus");
+                }
+            }
 
             public int ARVIGO_rTyp
             {
@@ -326,6 +335,13 @@ namespace SelvoLia
 
             string _MacAddress;
             string _FirmwareVersion;
+            string _TcpConStatus;
+            int _ARVIGO_rTyp;
+            int _ARVIGO_SelectFader;
+            int _ARVIGO_ControlCurve;
+            int _ARVIGO_DspPlatform;
+            string _DspIpAddress;
+            string _ARVIGO_FaderBlock;
             string _ARVIGO_FwVersion;
             System.Windows.Visibility _ARVIGO_1to8_Tab;
             System.Windows.Visibility _ARVIGO_9to12_Tab;
@@ -357,10 +373,10 @@ namespace SelvoLia
             string _ARVIGO_Fader_19_Typ;
             string _ARVIGO_Fader_20_Typ;
           
-            string _ARVIGO_Button_1_Typ;
-            string _ARVIGO_Button_2_Typ;
-            string _ARVIGO_Button_3_Typ;
-            string _ARVIGO_Button_4_Typ;
+            string _ARVIGO_Button_1_Typ = "";
+            string _ARVIGO_Button_2_Typ = "";
+            string _ARVIGO_Button_3_Typ = "";
+            string _ARVIGO_Button_4_Typ = "";
             string _ARVIGO_LogicButton1;
             string _ARVIGO_LogicButton2;
             string _ARVIGO_LogicButton3;
