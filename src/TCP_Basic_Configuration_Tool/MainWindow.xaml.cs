@@ -793,16 +793,12 @@ namespace SelvoLia
             public string Property1 { get; set; }
         }
 
+        //An ARVIGO of the system, by its number and name
         public class ARVIGO_Count
         {
             public ARVIGO_Count(int number, string name)
             {
-                Number = number;
-                Name = name;
             }
-
-            public int Number { get; }
-            public string Name { get; }
         }
     }
 }
