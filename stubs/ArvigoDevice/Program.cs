@@ -1,6 +1,6 @@
 // A stand-in for a FENDEZO ARVIGO wall panel and its Lantronix xPico module, not the device itself:
 // it plays one ARVIGO on this machine so that SelvoLia can be tried without the hardware, answering
-// the requests of ARVIGO-PROTOCOL.md (search and IP set-up on UDP 30718, configuration on TCP 250,
+// the tool's requests (search and IP set-up on UDP 30718, configuration on TCP 250,
 // the xPico's command line on TCP 23) and printing each one it gets.
 // Usage: ArvigoDevice [address 127.0.0.1] [MAC 00:80:A3:00:00:01] [type 0 to 3, 0] [firmware 1.04]
 
