@@ -28,6 +28,8 @@ namespace SelvoLia
             try
             {
                 ArvigoIpAddress = IPAddress.Parse(TxtBx_IpAddArvigo.Text);
+                if (TxtBx_IpAddArvigo.Text.Split('.').Length != 4)
+                    throw new FormatException();
                 Btn_SetDspIP.IsEnabled = false;
                 Btn_GetDspIp.IsEnabled = false;
                 Btn_SetArvigoIP.IsEnabled = false;
@@ -56,7 +58,7 @@ namespace SelvoLia
             }
             catch (Exception)
             {
-                MessageBox.Show(TxtBx_IpAddArvigo.Text + "Select a FENDEZO Device and check the entered IP Address.");
+                MessageBox.Show(TxtBx_IpAddArvigo.Text + " Select a FENDEZO Device and check the entered IP Address.");
             }
         }
 

@@ -168,7 +168,7 @@ namespace SelvoLia
 
         private void LoadButtonCoBoxes()
         {
-            list.Add("Paramemter Set");
+            list.Add("Parameter Set");
             list.Add("Toggle Mute Fader");
             list.Add("Toggle Mute sep. Fader");
             list.Add("On Logic");
@@ -323,7 +323,7 @@ namespace SelvoLia
             ArvigoLedList.Add("Off");
             ArvigoLedList.Add("Green");
             ArvigoLedList.Add("Blue");
-            ArvigoLedList.Add("Turqoise");
+            ArvigoLedList.Add("Turquoise");
             ArvigoLedList.Add("Red");
             ArvigoLedList.Add("Violet");
             ArvigoLedList.Add("Yellow");
@@ -374,7 +374,8 @@ namespace SelvoLia
                     else
                     {                        
                         Tcp1ConnectionEstablished = false;
-                        _clientSocket.Shutdown(SocketShutdown.Both);
+                        if (_clientSocket.Connected)
+                            _clientSocket.Shutdown(SocketShutdown.Both);
                         _clientSocket.Close();
                         DisableConfigItems();
                         MessageBox.Show("Could not connect to selected IP address.\r\nPlease try again or select another IP address.");
@@ -393,7 +394,8 @@ namespace SelvoLia
                 SendCloseConfigString();
                 await Task.Delay(150);
                 Tcp1ConnectionEstablished = false;
-                _clientSocket.Shutdown(SocketShutdown.Both);
+                if (_clientSocket.Connected)
+                    _clientSocket.Shutdown(SocketShutdown.Both);
                 _clientSocket.Close();
                 DisableConfigItems();
                 await Task.Delay(150);
@@ -461,7 +463,7 @@ namespace SelvoLia
             {
                 Tcp1ConnectionEstablished = false;
                 _clientSocket.Close();
-                DisableConfigItems();
+                this.Dispatcher.BeginInvoke(new Action(DisableConfigItems));
             }
         }
 
@@ -549,7 +551,7 @@ namespace SelvoLia
             catch (System.Exception ex)
             {
                 Tcp1ConnectionEstablished = false;
-                DisableConfigItems();
+                this.Dispatcher.BeginInvoke(new Action(DisableConfigItems));
                 _clientSocket.Close();
             }
         }
