@@ -78,10 +78,6 @@ namespace SelvoLia
         {
             System.Threading.Thread.Sleep(2500);
             InitializeComponent();
-            this.DataContext = new MyClass
-            {
-                Property1 = "Value1"
-            };
             this.DataContext = ARVIGO;
             CBox_LedOn1.ItemsSource = ArvigoLedList;
             CBox_LedOn2.ItemsSource = ArvigoLedList;
@@ -106,7 +102,6 @@ namespace SelvoLia
             LoadDspPlatfomrCoBoxes();
             LoadControlCurveCoBoxes();
             LoadLedTimeCoBox();
-            Binding binding1 = new Binding("Text");
             ARVIGO.ARVIGO_rTyp_Tab_1to8_visibility = Visibility.Collapsed;
             ARVIGO.ARVIGO_rTyp_Tab_9to12_visibility = Visibility.Collapsed;
             ARVIGO.ARVIGO_rTyp_Tab_9to16_visibility = Visibility.Collapsed;
@@ -349,10 +344,10 @@ namespace SelvoLia
                     {
                         var localEndPoint = new IPEndPoint(SelectedNic, 0);
                         _clientSocket.Bind(localEndPoint);
-                        _clientSocket.BeginConnect(new System.Net.IPEndPoint(System.Net.IPAddress.Parse(ConnectToArvigoIp), System.Convert.ToInt32("250")), new AsyncCallback(ConnectCallback), null);
+                        _clientSocket.BeginConnect(new System.Net.IPEndPoint(System.Net.IPAddress.Parse(ConnectToArvigoIp), 250), new AsyncCallback(ConnectCallback), null);
                     }
                     else
-                        _clientSocket.BeginConnect(new System.Net.IPEndPoint(System.Net.IPAddress.Parse(ConnectToArvigoIp), System.Convert.ToInt32("250")), new AsyncCallback(ConnectCallback), null);
+                        _clientSocket.BeginConnect(new System.Net.IPEndPoint(System.Net.IPAddress.Parse(ConnectToArvigoIp), 250), new AsyncCallback(ConnectCallback), null);
 
                     await Task.Delay(50);                    
                     await Task.Delay(50);                    
@@ -788,11 +783,6 @@ namespace SelvoLia
                 _clientSocketXpico.Shutdown(SocketShutdown.Both);
             }
             _clientSocketXpico.Close();
-        }
-
-        public class MyClass
-        {
-            public string Property1 { get; set; }
         }
 
         //An ARVIGO of the system, by its number and name
