@@ -34,7 +34,7 @@ namespace SelvoLia
         private static System.Timers.Timer Tcp1Timer;
         private bool Tcp1ConnectionEstablished = false;
         private bool Tcp1ConnectionEstablishedXpico = false;
-        public ObservableCollection<string> list = new ObservableCollection<string> { };
+        public ObservableCollection<string> listButtonMode = new ObservableCollection<string> { };
         public ObservableCollection<string> ArvigoFaderList = new ObservableCollection<string> { };
         public ObservableCollection<string> ArvigoLedList = new ObservableCollection<string>{ };
         public ObservableCollection<string> ArvigoLedTimeList = new ObservableCollection<string> { };
@@ -99,7 +99,7 @@ namespace SelvoLia
             LoadFaderCoBox();
             LoadFaderModeCoBoxes();
             LoadHeartBeatCoBoxes();
-            LoadDspPlatfomrCoBoxes();
+            LoadDspPlatformCoBoxes();
             LoadControlCurveCoBoxes();
             LoadLedTimeCoBox();
             ARVIGO.ARVIGO_rTyp_Tab_1to8_visibility = Visibility.Collapsed;
@@ -152,7 +152,7 @@ namespace SelvoLia
             listControlCurve.Add("logarithmic");
             listControlCurve.Add("linear");
         }
-        private void LoadDspPlatfomrCoBoxes()
+        private void LoadDspPlatformCoBoxes()
         {
             listDspPlatform.Add("Tesira");
             listDspPlatform.Add("Nexia System 1");
@@ -163,13 +163,13 @@ namespace SelvoLia
 
         private void LoadButtonCoBoxes()
         {
-            list.Add("Parameter Set");
-            list.Add("Toggle Mute Fader");
-            list.Add("Toggle Mute sep. Fader");
-            list.Add("On Logic");
-            list.Add("Off Logic");
-            list.Add("Toggle Logic");
-            list.Add("Pulse Logic");
+            listButtonMode.Add("Parameter Set");
+            listButtonMode.Add("Toggle Mute Fader");
+            listButtonMode.Add("Toggle Mute sep. Fader");
+            listButtonMode.Add("On Logic");
+            listButtonMode.Add("Off Logic");
+            listButtonMode.Add("Toggle Logic");
+            listButtonMode.Add("Pulse Logic");
         }
 
         private void LoadLedModeCoBoxes()

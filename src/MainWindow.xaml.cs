@@ -39,8 +39,8 @@ namespace SelvoLia
                 byte[] SetIpHeader = new byte[] { 0x00, 0x00, 0x00, 0xFC, 0x49, 0x50, 0x2D, 0x53, 0x45, 0x54, 0x55, 0x50, 0x00, 0x00 };
                 string SelectedArvigoIpMac = ListBx_FoundDevices.SelectedItem.ToString();
                 string SelectedMac = SelectedArvigoIpMac.Substring(SelectedArvigoIpMac.Length - 17);
-                byte[] MacArrayr = SelectedMac.Split(':').Select(x => Convert.ToByte(x, 16)).ToArray();
-                byte[] MacBytes = MacArrayr.Take(6).ToArray();
+                byte[] MacArray = SelectedMac.Split(':').Select(x => Convert.ToByte(x, 16)).ToArray();
+                byte[] MacBytes = MacArray.Take(6).ToArray();
                 byte[] IpAddressDez = ArvigoIpAddress.GetAddressBytes();
 
                 byte[] ConcatSetIpArray = SetIpHeader.Concat(MacBytes).Concat(IpAddressDez).ToArray();
